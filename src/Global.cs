@@ -8,6 +8,7 @@ namespace vbWebNamespaces {
     ///		Summary description for Global.
     /// </summary>
     public partial class Global : System.Web.HttpApplication {
+        private System.ComponentModel.IContainer components = null;
 
         public Global() {
             InitializeComponent();

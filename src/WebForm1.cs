@@ -37,7 +37,7 @@ namespace vbWebNamespaces {
         {
             // Put user code to initialize the page here
             System.Web.UI.WebControls.TextBox TextBox1 = new System.Web.UI.WebControls.TextBox();
-            Controls.Add(TextBox1);
+            FindControl("Form1").Controls.Add(TextBox1);
             TextBox1.Text = "Some new text";
 
             if (!IsPostBack)
